@@ -16,7 +16,7 @@ obj/mpc-player & player=$!
 run 100 200; check "X Y moves nothing without a main window" "$rc $out" "0 "
 run left top; check "X Y refuses non-numbers" "$((rc != 0))" 1
 run close; check "close exits 0" "$rc" 0
-kill -TERM $player 2>/dev/null; wait $player; check "close kills the player" $? 137
+kill -TERM $player 2>/dev/null; wait $player 2>/dev/null; check "close kills the player" $? 137
 
 run close; check "close fails with no player" "$((rc != 0))" 1
 run; check "no arguments fails" "$((rc != 0))" 1
