@@ -14,7 +14,7 @@ run left top; check "X Y refuses non-numbers" "$((rc != 0))" 1
 { run close; check "close exits 0" "$rc" 0
 kill -TERM $player; wait $player; check "close kills the player" $? 137; } 2>/dev/null
 
-run close; check "close fails with no player" "$((rc != 0))" 1
+run close; check "close does nothing with no player" "$rc $out" "0 "
 run; check "no arguments fails" "$((rc != 0))" 1
 # Last: Xvfb starts short-lived processes of its own, which the process searches above may meet.
 out=$(xvfb-run -a -s "-screen 0 1920x1080x24 -screen 1 1280x1024x24 +xinerama" \

@@ -16,7 +16,7 @@ namespace MoveWindow
             if(args[0] == "close")
             {
                 var p = getProcess();
-                p.Kill();
+                p?.Kill();
             } else if(args[0] == "bounds"){
                 var screens = Screen.AllScreens;
                 string xs = "";
@@ -63,8 +63,8 @@ namespace MoveWindow
             foreach (Process proc in processes)
             {
                 // IndexOf == 0 is a prefix match, so any process whose name starts with "mpc"
-                // counts; when several match, the last one enumerated wins.
-                if (proc.ProcessName.IndexOf("mpc") == 0)
+                // counts; when several match, the last one enumerated with a main window wins.
+                if (proc.ProcessName.IndexOf("mpc") == 0 && proc.MainWindowHandle != IntPtr.Zero)
                     h= proc.MainWindowHandle;
             }
 
@@ -81,8 +81,8 @@ namespace MoveWindow
             }
 
 
-            // With no matching process this returns an empty Process, and Kill on it throws.
-            return new Process();
+            // With no matching process this returns null, and close does nothing.
+            return null;
         } //getProcess
 
 
